@@ -15,7 +15,7 @@ public class PlayersSwitch : MonoBehaviour {
 	/// Static, and set true on Start, so any script can see whether placement is still active.
 	/// </summary>
 	public static bool player_ins;
-	public PatrolRunjumpLeft LeftPatrol;
+	public PatrolRunjump LeftPatrol;
 	public PatrolRunjump RightPatrol;
 	private bool playerbool;
 	// Use this for initialization

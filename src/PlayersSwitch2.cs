@@ -13,7 +13,7 @@ public class PlayersSwitch2 : MonoBehaviour {
 	public Transform LeftCube;
 	public Transform RightCube;
 	private bool player_ins = true;
-	public PatrolRunjumpLeft2 LeftPatrol;
+	public PatrolRunjump2 LeftPatrol;
 	public PatrolRunjump2 RightPatrol;
 	private bool playerbool;
 	void Start () 
