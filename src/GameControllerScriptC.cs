@@ -334,7 +334,7 @@ public class GameControllerScriptC : MonoBehaviour {
 		  if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.42f, Screen.width * 0.3f, Screen.height * 0.1f), "",
 		                  myskin.customStyles [19])) {
 
-		   Load();
+		   StartCoroutine(Load());
 
 			Pause = false;
 
@@ -384,7 +384,7 @@ public class GameControllerScriptC : MonoBehaviour {
 		 if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.42f, Screen.width * 0.3f, Screen.height * 0.1f), "",
 		                  myskin.customStyles [19])) {
 
-		    Load();
+		    StartCoroutine(Load());
 
 			Pause = false;
 
@@ -397,7 +397,7 @@ public class GameControllerScriptC : MonoBehaviour {
 		  if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.54f, Screen.width * 0.3f, Screen.height * 0.1f), "",
 		                  myskin.customStyles [20])) {
 
-		    Load();
+		    StartCoroutine(Load());
 
 			Time.timeScale = 1f;
 
@@ -430,7 +430,7 @@ public class GameControllerScriptC : MonoBehaviour {
          if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.3f, Screen.width * 0.3f, Screen.height * 0.1f), "",
 		                  myskin.customStyles [19])) {
 
-		   Load();
+		   StartCoroutine(Load());
 
 			Pause = false;
 
@@ -443,7 +443,7 @@ public class GameControllerScriptC : MonoBehaviour {
 		  if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.42f, Screen.width * 0.3f, Screen.height * 0.1f), "",
 		                  myskin.customStyles [20])) {
 
-		    Load();
+		    StartCoroutine(Load());
 
 			Time.timeScale = 1f;
 
