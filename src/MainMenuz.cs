@@ -409,7 +409,7 @@ public class MainMenuz : MonoBehaviour {
 				GUI.Box(new Rect((Screen.width*.485f), (Screen.height*.573f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 				GUI.Box(new Rect((Screen.width*.517f), (Screen.height*.573f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
-			else if(PlayerPrefs.GetInt("Star8")>=8){
+			else if(PlayerPrefs.GetInt("Star8")>=7){
 				GUI.Box(new Rect((Screen.width*.485f), (Screen.height*.573f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
 			
@@ -422,7 +422,7 @@ public class MainMenuz : MonoBehaviour {
 				GUI.Box(new Rect((Screen.width*.788f), (Screen.height*.602f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 				GUI.Box(new Rect((Screen.width*.82f), (Screen.height*.602f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
-			else if(PlayerPrefs.GetInt("Star9")>=8){
+			else if(PlayerPrefs.GetInt("Star9")>=7){
 				GUI.Box(new Rect((Screen.width*.788f), (Screen.height*.602f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
 			
@@ -435,7 +435,7 @@ public class MainMenuz : MonoBehaviour {
 				GUI.Box(new Rect((Screen.width*.865f), (Screen.height*.37f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 				GUI.Box(new Rect((Screen.width*.898f), (Screen.height*.37f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
-			else if(PlayerPrefs.GetInt("Star10")>=8){
+			else if(PlayerPrefs.GetInt("Star10")>=7){
 				GUI.Box(new Rect((Screen.width*.865f), (Screen.height*.37f) , (Screen.width*.04f) , (Screen.height*.045f)),string.Empty,mySkin.customStyles[33]);
 			}
 			
