@@ -167,7 +167,7 @@ public class MiddleEast2Animatora : MonoBehaviour
 		
 		void OnGUI ()
 		{
-				if (EnemyControllerMiddleEast.LevelClear == false) {
+				if (EnemyControllerMiddleEast2.LevelClear == false) {
 			
 				
 						if (counter == 1) {
