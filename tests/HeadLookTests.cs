@@ -33,6 +33,11 @@ public class HeadLookTests : SceneTest {
 		Host.Wait (3f);
 		Assert.Equal (-30f, Yaw (head), 1);
 		Assert.Equal (0f, Yaw (jaw), 1);
+		look.segments[0].thresholdAngleDifference = 5f;
+		look.target = new Vector3 (-2.6f, 1.7f, 4f);
+		Host.Wait (1f);
+		Assert.Equal (-30f, Yaw (head), 1);
+		look.segments[0].thresholdAngleDifference = 0f;
 
 		look.target = new Vector3 (0.1f, 1.7f, -10f);
 		Host.Step (Host.Frame);

@@ -42,19 +42,28 @@ public class LevelOneTests : SceneTest {
 		return runner;
 	}
 
-	[Fact]
-	public void WavesFollowTheHeroFromCoverToCoverAndTheLevelClearsAfterTheThird () {
-		PlayerPrefs.SetInt ("RunActive", 1);
+	GameObject[] waves;
+	EnemyActivation22 controller;
+	GameObject cover1, cover2, cover3, runner1, runner2;
+	Animatora hero1;
+	Behaviour left1, right1, left2, right2;
+	animation_controller2 view2;
+	animation_controller3 view3;
+	PlayersSwitch2 switch2;
+
+	// The level as its scene joins the scripts.
+	void Build () {
 		GameObject enemies = Make ("Enemiezz");
-		GameObject[] waves = { Wave (enemies), Wave (enemies), Wave (enemies) };
-		EnemyActivation22 controller = Add<EnemyActivation22> (Make ("EnemyController"));
+		waves = new[] { Wave (enemies), Wave (enemies), Wave (enemies) };
+		controller = Add<EnemyActivation22> (Make ("EnemyController"));
 		controller.Militry = waves;
 		controller.Enemiezz = enemies;
 		controller.AgressionMusic = Inactive ("AgressionMusic");
 
 		// Cover 1: the hero dashes between his two spots.
-		GameObject cover1 = Make ("Cover1"), fps1 = Make ("FPS1", parent: cover1);
-		Animatora hero1 = Add<Animatora> (Make ("Hero1", 10f, 0f, 0f, cover1));
+		cover1 = Make ("Cover1");
+		GameObject fps1 = Make ("FPS1", parent: cover1);
+		hero1 = Add<Animatora> (Make ("Hero1", 10f, 0f, 0f, cover1));
 		Add<Animator> (hero1.gameObject);
 		hero1.Lefttarget = Spot (6f, 0f);
 		hero1.Righttarget = Spot (10f, 0f);
@@ -65,10 +74,9 @@ public class LevelOneTests : SceneTest {
 		hero1.myskin = Skin;
 
 		// Cover 2: the runner from cover 1, the hero's two spots and the view controller.
-		GameObject cover2 = Inactive ("Cover2");
-		Behaviour left1, right1, left2, right2;
-		GameObject runner1 = Runner (cover2, 3f, "Crouch2", false, out left1, out right1);
-		animation_controller2 view2 = Add<animation_controller2> (Make ("View2", parent: cover2));
+		cover2 = Inactive ("Cover2");
+		runner1 = Runner (cover2, 3f, "Crouch2", false, out left1, out right1);
+		view2 = Add<animation_controller2> (Make ("View2", parent: cover2));
 		view2.Run_Player = runner1;
 		view2.ThirdPPlayer = Make ("Third2", parent: cover2);
 		view2.ThirdPPlayerSideRun = Inactive ("Hero2", cover2);
@@ -95,9 +103,9 @@ public class LevelOneTests : SceneTest {
 		switch1.RightPatrol = (PatrolRunjump)right1;
 
 		// Cover 3: the runner from cover 2 and its view controller.
-		GameObject cover3 = Inactive ("Cover3");
-		GameObject runner2 = Runner (cover3, 7f, "Crouch3", true, out left2, out right2);
-		animation_controller3 view3 = Add<animation_controller3> (Make ("View3", parent: cover3));
+		cover3 = Inactive ("Cover3");
+		runner2 = Runner (cover3, 7f, "Crouch3", true, out left2, out right2);
+		view3 = Add<animation_controller3> (Make ("View3", parent: cover3));
 		view3.Run_Player = runner2;
 		view3.ThirdPPlayer = Make ("Third3", parent: cover3);
 		view3.ThirdPPlayerSideRun = Inactive ("Hero3", cover3);
@@ -105,7 +113,7 @@ public class LevelOneTests : SceneTest {
 		view3.LeftCube = Spot (6f, 8f);
 		view3.RightCube = Spot (10f, 8f);
 		view3.myskin = Skin;
-		PlayersSwitch2 switch2 = Add<PlayersSwitch2> (Make ("Switch2"));
+		switch2 = Add<PlayersSwitch2> (Make ("Switch2"));
 		switch2.MainPlayer1 = cover2;
 		switch2.MainPlayer2 = cover3;
 		switch2.Player2 = runner2;
@@ -114,7 +122,12 @@ public class LevelOneTests : SceneTest {
 		switch2.RightCube = hero2.Righttarget;
 		switch2.LeftPatrol = (PatrolRunjump2)left2;
 		switch2.RightPatrol = (PatrolRunjump2)right2;
+	}
 
+	[Fact]
+	public void WavesFollowTheHeroFromCoverToCoverAndTheLevelClearsAfterTheThird () {
+		PlayerPrefs.SetInt ("RunActive", 1);
+		Build ();
 		Host.Step (Host.Frame);
 		Assert.True (waves[0].activeSelf);
 		Key (KeyCode.A);
@@ -154,5 +167,27 @@ public class LevelOneTests : SceneTest {
 		Kill (waves[2]);
 		Assert.Equal (3, EnemyActivation22.MoveCounter);
 		Assert.True (EnemyActivation22.LevelClear);
+	}
+
+	[Fact]
+	public void AHeroLeavingFromTheRightRunsFromAndIsPlacedOnTheRight () {
+		PlayerPrefs.SetInt ("RunActive", 2);
+		Build ();
+		Host.Step (Host.Frame);
+		Kill (waves[0]);
+		Host.Wait (0.1f);
+		AssertAt (hero1.RightCube, runner1.transform);
+		Assert.True (right1.enabled && !left1.enabled);
+		Assert.True (PlayerPick.RightPlayer && !PlayerPick.LeftPlayer);
+		AssertAt (view2.RightCube, view2.ThirdPPlayerSideRun.transform);
+		AssertYaw (90f, view2.ThirdPPlayerSideRun.transform);
+		Host.Wait (3.6f);
+		Assert.Equal (1, PlayerPrefs.GetInt ("RunActive"));
+		Kill (waves[1]);
+		Host.Wait (0.1f);
+		AssertAt (switch2.RightCube, runner2.transform);
+		Assert.True (right2.enabled && !left2.enabled);
+		Assert.True (PlayerPick.RightPlayer2);
+		AssertAt (view3.RightCube, view3.ThirdPPlayerSideRun.transform);
 	}
 }
