@@ -42,6 +42,19 @@ public class LevelOneTests : SceneTest {
 		return runner;
 	}
 
+	// A cover's view controller, taking over from the runner, with the hero's two spots at z.
+	T View<T> (GameObject cover, GameObject runner, float z) where T : MonoBehaviour {
+		dynamic view = Add<T> (Make ("View", parent: cover));
+		view.Run_Player = runner;
+		view.ThirdPPlayer = Make ("Third", parent: cover);
+		view.ThirdPPlayerSideRun = Inactive ("Hero", cover);
+		view.FPSPlayer = Make ("FPS", parent: cover);
+		view.LeftCube = Spot (6f, z);
+		view.RightCube = Spot (10f, z);
+		view.myskin = Skin;
+		return view;
+	}
+
 	GameObject[] waves;
 	EnemyActivation22 controller;
 	GameObject cover1, cover2, cover3, runner1, runner2;
@@ -76,14 +89,7 @@ public class LevelOneTests : SceneTest {
 		// Cover 2: the runner from cover 1, the hero's two spots and the view controller.
 		cover2 = Inactive ("Cover2");
 		runner1 = Runner (cover2, 3f, "Crouch2", false, out left1, out right1);
-		view2 = Add<animation_controller2> (Make ("View2", parent: cover2));
-		view2.Run_Player = runner1;
-		view2.ThirdPPlayer = Make ("Third2", parent: cover2);
-		view2.ThirdPPlayerSideRun = Inactive ("Hero2", cover2);
-		view2.FPSPlayer = Make ("FPS2", parent: cover2);
-		view2.LeftCube = Spot (6f, 4f);
-		view2.RightCube = Spot (10f, 4f);
-		view2.myskin = Skin;
+		view2 = View<animation_controller2> (cover2, runner1, 4f);
 		Animatora2 hero2 = Add<Animatora2> (view2.ThirdPPlayerSideRun);
 		Add<Animator> (hero2.gameObject);
 		hero2.Lefttarget = view2.LeftCube;
@@ -105,14 +111,7 @@ public class LevelOneTests : SceneTest {
 		// Cover 3: the runner from cover 2 and its view controller.
 		cover3 = Inactive ("Cover3");
 		runner2 = Runner (cover3, 7f, "Crouch3", true, out left2, out right2);
-		view3 = Add<animation_controller3> (Make ("View3", parent: cover3));
-		view3.Run_Player = runner2;
-		view3.ThirdPPlayer = Make ("Third3", parent: cover3);
-		view3.ThirdPPlayerSideRun = Inactive ("Hero3", cover3);
-		view3.FPSPlayer = Make ("FPS3", parent: cover3);
-		view3.LeftCube = Spot (6f, 8f);
-		view3.RightCube = Spot (10f, 8f);
-		view3.myskin = Skin;
+		view3 = View<animation_controller3> (cover3, runner2, 8f);
 		switch2 = Add<PlayersSwitch2> (Make ("Switch2"));
 		switch2.MainPlayer1 = cover2;
 		switch2.MainPlayer2 = cover3;
