@@ -91,12 +91,8 @@ namespace UnityEngine {
 			return !script.destroyed && script.enabled && script.gameObject.activeInHierarchy;
 		}
 
-		static List<MonoBehaviour> Scripts () {
-			return objects.Where (go => go.activeInHierarchy).SelectMany (go => go.components.OfType<MonoBehaviour> ()).ToList ();
-		}
-
 		static void Pass (string message) {
-			foreach (MonoBehaviour script in Scripts ())
+			foreach (MonoBehaviour script in Active<MonoBehaviour> ())
 				if (script.started && Runs (script))
 					Send (script, message);
 		}
@@ -113,7 +109,7 @@ namespace UnityEngine {
 			}
 			Time.deltaTime = scaled;
 			Time.time += scaled;
-			foreach (MonoBehaviour script in Scripts ()) {
+			foreach (MonoBehaviour script in Active<MonoBehaviour> ()) {
 				if (!script.started && Runs (script)) {
 					script.started = true;
 					Send (script, "Start");
@@ -256,7 +252,8 @@ namespace UnityEngine {
 			touching = now;
 		}
 
-		static List<T> Active<T> () where T : Component {
+		// The components of this type on active objects, in the order the objects were made.
+		internal static List<T> Active<T> () where T : Component {
 			return objects.Where (go => go.activeInHierarchy).SelectMany (go => go.components.OfType<T> ()).ToList ();
 		}
 

@@ -48,8 +48,7 @@ namespace UnityEngine {
 		}
 
 		public static Object[] FindObjectsOfType (Type type) {
-			Component[] found = Engine.Live ().Where (go => go.activeInHierarchy)
-				.SelectMany (go => go.components).Where (type.IsInstanceOfType).ToArray ();
+			Component[] found = Engine.Active<Component> ().Where (type.IsInstanceOfType).ToArray ();
 			Array typed = Array.CreateInstance (type, found.Length);
 			Array.Copy (found, typed, found.Length);
 			return (Object[])typed;

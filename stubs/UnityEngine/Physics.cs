@@ -89,12 +89,11 @@ namespace UnityEngine {
 			hitInfo = new RaycastHit ();
 			float nearest = float.PositiveInfinity, distance;
 			Vector3 unit = direction.normalized;
-			foreach (GameObject go in Engine.Live ().Where (o => o.activeInHierarchy))
-				foreach (Collider collider in go.components.OfType<Collider> ())
-					if (collider.Hit (origin, unit, out distance) && distance < nearest) {
-						nearest = distance;
-						hitInfo.collider = collider;
-					}
+			foreach (Collider collider in Engine.Active<Collider> ())
+				if (collider.Hit (origin, unit, out distance) && distance < nearest) {
+					nearest = distance;
+					hitInfo.collider = collider;
+				}
 			return hitInfo.collider != null;
 		}
 	}
@@ -131,8 +130,7 @@ namespace UnityEngine {
 		// The enabled camera tagged "MainCamera".
 		public static Camera main {
 			get {
-				return Engine.Live ().Where (go => go.activeInHierarchy && go.tag == "MainCamera")
-					.SelectMany (go => go.components.OfType<Camera> ()).FirstOrDefault (c => c.enabled);
+				return Engine.Active<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera");
 			}
 		}
 
