@@ -47,10 +47,6 @@ namespace UnityEngine {
 			unstepped = 0f;
 		}
 
-		internal static GameObject[] Live () {
-			return objects.ToArray ();
-		}
-
 		// Messages are found by name on the script's class and its base classes, public or private.
 		internal static void Send (object target, string message, params object[] args) {
 			Tuple<Type, string> key = Tuple.Create (target.GetType (), message);

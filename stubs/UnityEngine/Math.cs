@@ -150,7 +150,7 @@ namespace UnityEngine {
 		}
 
 		public static Quaternion Slerp (Quaternion a, Quaternion b, float t) {
-			t = Math.Max (0f, Math.Min (1f, t));
+			t = Mathf.Clamp (t, 0f, 1f);
 			double dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
 			if (dot < 0.0) {
 				b = new Quaternion (-b.x, -b.y, -b.z, -b.w);

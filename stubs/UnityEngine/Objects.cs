@@ -129,11 +129,11 @@ namespace UnityEngine {
 		}
 
 		public static GameObject Find (string name) {
-			return Engine.Live ().FirstOrDefault (go => go.name == name && go.activeInHierarchy);
+			return Engine.objects.FirstOrDefault (go => go.name == name && go.activeInHierarchy);
 		}
 
 		public static GameObject FindWithTag (string tag) {
-			return Engine.Live ().FirstOrDefault (go => go.tag == tag && go.activeInHierarchy);
+			return Engine.objects.FirstOrDefault (go => go.tag == tag && go.activeInHierarchy);
 		}
 	}
 
