@@ -17,6 +17,8 @@ public class EnemyActivation22 : MonoBehaviour {
 		// Static fields outlive the scene, so each load resets them here.
 		LevelClear = false;
 		MoveCounter = 0;
+		animation_controller2.Enemies2Set_bool = false;
+		animation_controller3.Enemies2Set_bool = false;
 		Militry [0].SetActive (true);
 	}
 	// Update is called once per frame

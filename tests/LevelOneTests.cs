@@ -125,47 +125,51 @@ public class LevelOneTests : SceneTest {
 
 	[Fact]
 	public void WavesFollowTheHeroFromCoverToCoverAndTheLevelClearsAfterTheThird () {
-		PlayerPrefs.SetInt ("RunActive", 1);
-		Build ();
-		Host.Step (Host.Frame);
-		Assert.True (waves[0].activeSelf);
-		Key (KeyCode.A);
-		Host.Wait (1f);
-		Assert.Equal (2, Animatora.counter);
+		// The second play, in the same run, waits for the hero at each cover as the first did.
+		Host.Level (2, Build);
+		for (int play = 0; play < 2; play++) {
+			PlayerPrefs.SetInt ("RunActive", 1);
+			Host.Load (2);
+			Host.Step (Host.Frame);
+			Assert.True (waves[0].activeSelf);
+			Key (KeyCode.A);
+			Host.Wait (1f);
+			Assert.Equal (2, Animatora.counter);
 
-		Kill (waves[0]);
-		Assert.Equal (1, EnemyActivation22.MoveCounter);
-		Assert.False (cover1.activeSelf);
-		Assert.True (cover2.activeSelf);
-		Host.Wait (0.1f);
-		AssertAt (hero1.LeftCube, runner1.transform);
-		Assert.True (PlayerPick.LeftPlayer && !PlayerPick.RightPlayer);
-		AssertAt (view2.LeftCube, view2.ThirdPPlayerSideRun.transform);
-		Assert.Equal (0, PlayerPrefs.GetInt ("Button2"));
-		Host.Wait (3.2f);
-		Assert.False (waves[1].activeSelf);
-		Assert.Equal (1, PlayerPrefs.GetInt ("Button2"));
-		Assert.False (runner1.activeSelf);
-		Assert.True (view2.ThirdPPlayerSideRun.activeSelf);
-		Host.Wait (0.3f);
-		Assert.True (waves[1].activeSelf);
-		Assert.Equal (2, PlayerPrefs.GetInt ("RunActive"));
+			Kill (waves[0]);
+			Assert.Equal (1, EnemyActivation22.MoveCounter);
+			Assert.False (cover1.activeSelf);
+			Assert.True (cover2.activeSelf);
+			Host.Wait (0.1f);
+			AssertAt (hero1.LeftCube, runner1.transform);
+			Assert.True (PlayerPick.LeftPlayer && !PlayerPick.RightPlayer);
+			AssertAt (view2.LeftCube, view2.ThirdPPlayerSideRun.transform);
+			Assert.Equal (0, PlayerPrefs.GetInt ("Button2"));
+			Host.Wait (3.2f);
+			Assert.False (waves[1].activeSelf);
+			Assert.Equal (1, PlayerPrefs.GetInt ("Button2"));
+			Assert.False (runner1.activeSelf);
+			Assert.True (view2.ThirdPPlayerSideRun.activeSelf);
+			Host.Wait (0.3f);
+			Assert.True (waves[1].activeSelf);
+			Assert.Equal (2, PlayerPrefs.GetInt ("RunActive"));
 
-		Kill (waves[1]);
-		Assert.Equal (2, EnemyActivation22.MoveCounter);
-		Assert.False (EnemyActivation22.LevelClear);
-		Assert.True (cover3.activeSelf);
-		Assert.False (cover2.activeSelf);
-		Host.Wait (3.2f);
-		AssertAt (view3.LeftCube, view3.ThirdPPlayerSideRun.transform);
-		Assert.Equal (1, PlayerPrefs.GetInt ("Button3"));
-		Assert.False (waves[2].activeSelf || controller.AgressionMusic.activeSelf || EnemyActivation22.LevelClear);
-		Host.Wait (0.5f);
-		Assert.True (waves[2].activeSelf && controller.AgressionMusic.activeSelf);
+			Kill (waves[1]);
+			Assert.Equal (2, EnemyActivation22.MoveCounter);
+			Assert.False (EnemyActivation22.LevelClear);
+			Assert.True (cover3.activeSelf);
+			Assert.False (cover2.activeSelf);
+			Host.Wait (3.2f);
+			AssertAt (view3.LeftCube, view3.ThirdPPlayerSideRun.transform);
+			Assert.Equal (1, PlayerPrefs.GetInt ("Button3"));
+			Assert.False (waves[2].activeSelf || controller.AgressionMusic.activeSelf || EnemyActivation22.LevelClear);
+			Host.Wait (0.5f);
+			Assert.True (waves[2].activeSelf && controller.AgressionMusic.activeSelf);
 
-		Kill (waves[2]);
-		Assert.Equal (3, EnemyActivation22.MoveCounter);
-		Assert.True (EnemyActivation22.LevelClear);
+			Kill (waves[2]);
+			Assert.Equal (3, EnemyActivation22.MoveCounter);
+			Assert.True (EnemyActivation22.LevelClear);
+		}
 	}
 
 	[Fact]
