@@ -1520,6 +1520,7 @@ public class MainMenuz : MonoBehaviour {
 			isStore = false;
 			isSetting = false;
 			isMainMenu = false;
+			GunCounter = 0;
 			
 			//Items 
 			// First pack 

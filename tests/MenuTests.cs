@@ -117,6 +117,19 @@ public class MenuTests : SceneTest {
 		PlayerPrefs.SetInt ("Score", 100);
 		Menu ();
 		Press (2);
+		Press (9);
+		Press (16);
+		Press (34);
+		Press (49);
+		Assert.Equal (new[] { 39, 39, 39, 39, 39, 17 }, Host.Drawn.Where (d => d.kind == "Button").Select (d => d.style));
+		Press (39, 1);
+		Assert.Contains ("purchase refused: coinspack_b", Host.Device);
+		Press (17);
+		Assert.Equal (new[] { 2, 3, 4, 5 }, Host.Drawn.Where (d => d.kind == "Button").Select (d => d.style));
+		Assert.Equal (0, Drawn (28));
+		Host.Device.Clear ();
+
+		Press (2);
 		Press (37);
 		string[] packs = { "a", "b", "c", "d", "e" };
 		for (int i = 0; i < packs.Length; i++) {
