@@ -7,8 +7,8 @@
 //   release NAME
 //   wait SECONDS
 // After each command it prints the level loaded, the controls OnGUI drew and what the device was
-// asked to do. Application.Quit or the end of input ends it. The first argument names the
-// PlayerPrefs file; by default it lies in the user's local application data.
+// asked to do. Application.Quit or the end of input ends it and saves PlayerPrefs. The first
+// argument names the PlayerPrefs file; by default it lies in the user's local application data.
 using System;
 using System.Globalization;
 using System.IO;
@@ -35,6 +35,8 @@ static class Program {
 				Console.WriteLine ("commands: tap X Y, key NAME, hold NAME, release NAME, wait SECONDS");
 			Print ();
 		}
+		// The application ends here, and PlayerPrefs are written to disk as it does.
+		PlayerPrefs.Save ();
 	}
 
 	// Each command ends with a frame of its own, so what it changed is drawn.

@@ -96,8 +96,10 @@ namespace UnityEngine {
 			Host.Device.Add ("url opened: " + url);
 		}
 
+		// The application quits, and PlayerPrefs are written to disk as it does.
 		public static void Quit () {
 			Host.Device.Add ("quit");
+			PlayerPrefs.Save ();
 			Host.QuitRequested = true;
 		}
 	}
