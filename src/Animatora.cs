@@ -30,12 +30,18 @@ public class Animatora : MonoBehaviour
 		void Update ()
 		{
 		
+				// Once the level is clear or the hero is dead, no dash starts or finishes, so the pose
+				// OnGUI sets is the one the animator reads.
+				if (EnemyActivation22.LevelClear || PlayerPrefs.GetInt ("DeathAnimation") == 1)
+						return;
+
 				if (Input.GetKey (KeyCode.A)) {
 			
 						KeyApress = true;
 				}
 		
 				if (KeyApress) {
+						KeyDpress = false;
 			
 						anim.SetBool ("Celebration", false);
 						anim.SetBool ("crouch", false);
@@ -87,6 +93,7 @@ public class Animatora : MonoBehaviour
 				}
 		
 				if (KeyDpress) {
+						KeyApress = false;
 			
 				
 						anim.SetBool ("crouch", false);

@@ -53,12 +53,18 @@ public class Animatora2 : MonoBehaviour
 		
 		
 		
-				if (Input.GetKey (KeyCode.A)) {
+				// Once the level is clear or the hero is dead, no dash starts or finishes, so the pose
+				// OnGUI sets is the one the animator reads.
+				if (EnemyActivation22.LevelClear || PlayerPrefs.GetInt ("DeathAnimation") == 1)
+						return;
+
+				if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && Input.GetKey (KeyCode.A)) {
 			
 						KeyApress = true;
 				}
 		
 				if (KeyApress) {
+						KeyDpress = false;
 			
 						anim.SetBool ("Celebration", false);
 						anim.SetBool ("crouch", false);
@@ -106,12 +112,13 @@ public class Animatora2 : MonoBehaviour
 		
 		
 		
-				if (Input.GetKey (KeyCode.D)) {
+				if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && Input.GetKey (KeyCode.D)) {
 			
 						KeyDpress = true;
 				}
 		
 				if (KeyDpress) {
+						KeyApress = false;
 			
 						anim.SetBool ("crouch", false);
 						anim.SetBool ("Celebration", false);
@@ -204,7 +211,7 @@ public class Animatora2 : MonoBehaviour
 		
 				if (counter == 1) {
 			
-						if (GUI.Button (new Rect (Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [5])) {
+						if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && GUI.Button (new Rect (Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [5])) {
 				
 								KeyApress = true;
 
@@ -214,7 +221,7 @@ public class Animatora2 : MonoBehaviour
 				} else {
 			
 			
-						if (GUI.Button (new Rect (Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [6])) {
+						if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && GUI.Button (new Rect (Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [6])) {
 				
 								KeyDpress = true;
 			

@@ -31,15 +31,22 @@ public class ArabianAnimatora : MonoBehaviour {
 	void Update ()
 	{
 		
-		if(Input.GetKey("a"))
+		// Once the level is clear or the player is dead, no dash starts or finishes, so the pose
+		// FixedUpdate sets is the one the animator reads.
+		if (EnemyControllerArabian.ArabianLevelClear || PlayerPrefs.GetInt ("PlayerDead") == 1)
+			return;
+
+		if(PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey("a"))
 		{
 			KeyApress = true;
 		}
 
-		// KeyApress stays set until Lefttarget is reached, so a single press carries the whole
-		// dash. Player is placed on LeftCube at once, while this transform moves step by step.
+		// KeyApress stays set until Lefttarget is reached or a dash back starts, so a single press
+		// carries the whole dash. Player is placed on LeftCube at once, while this transform moves
+		// step by step.
 		if (KeyApress) 
 		{
+			KeyDpress = false;
 			anim.SetBool("Celebration", false);
 			anim.SetBool("crouch", false);
 			anim.SetBool("Run", true);
@@ -69,13 +76,14 @@ public class ArabianAnimatora : MonoBehaviour {
 			transform.rotation = Quaternion.Euler(0,174,0);
 		}
 
-		if(Input.GetKey("d"))
+		if(PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey("d"))
 		{
 			KeyDpress = true;
 		}
 		
 		if (KeyDpress) 
 		{
+			KeyApress = false;
 			anim.SetBool("crouch", false);
 			anim.SetBool("Run", true);
 			anim.SetBool("Slidein", true);
@@ -139,20 +147,20 @@ public class ArabianAnimatora : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shows the left-dash button at counter 1 and the right-dash button otherwise, so only the
-	/// dash toward the other cover is offered.
+	/// While Reload and Fire are 0, shows the left-dash button at counter 1 and the right-dash
+	/// button otherwise, so only the dash toward the other cover is offered.
 	/// </summary>
 	void OnGUI()
 	{
 		if (counter == 1)
-		{	if (GUI.Button (new Rect (Screen.width*0.006f, Screen.height*0.3f, Screen.width * 0.1f, Screen.height * 0.16f), string.Empty, myskin.customStyles [5])) 
+		{	if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button (new Rect (Screen.width*0.006f, Screen.height*0.3f, Screen.width * 0.1f, Screen.height * 0.16f), string.Empty, myskin.customStyles [5])) 
 			{
 				KeyApress = true;
 			}
 		}
 		else
 		{
-			if (GUI.Button (new Rect (Screen.width*0.86f, Screen.height*0.3f, Screen.width * 0.1f, Screen.height * 0.16f), string.Empty, myskin.customStyles [6])) 
+			if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button (new Rect (Screen.width*0.86f, Screen.height*0.3f, Screen.width * 0.1f, Screen.height * 0.16f), string.Empty, myskin.customStyles [6])) 
 			{
 				KeyDpress = true;
 			}

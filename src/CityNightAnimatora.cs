@@ -25,7 +25,11 @@ public class CityNightAnimatora : MonoBehaviour
     }
 	void Update ()
     {
-		if (Input.GetKey(KeyCode.A))
+		// Once the level is clear or the player is dead, no dash starts or finishes, so the pose
+		// FixedUpdate sets is the one the animator reads.
+		if (EnemyControllerCityNight.LevelClear || PlayerPrefs.GetInt("PlayerDead") == 1)
+			return;
+		if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey(KeyCode.A))
         {
             KeyApress = true;
         }
@@ -33,6 +37,7 @@ public class CityNightAnimatora : MonoBehaviour
         // than moved gradually.
         if (KeyApress)
         {
+            KeyDpress = false;
             anim.SetBool("Celebration", false);
             anim.SetBool("crouch", false);
             anim.SetBool("Run", true);
@@ -62,13 +67,14 @@ public class CityNightAnimatora : MonoBehaviour
             transform.rotation = Quaternion.Euler(0, 250, 0);
         }
 
-		if (Input.GetKey(KeyCode.D))
+		if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey(KeyCode.D))
         {
 			KeyDpress = true;
         }
         //KeyDpress
         if (KeyDpress)
         {
+            KeyApress = false;
             anim.SetBool("crouch", false);
             anim.SetBool("Run", true);
             anim.SetBool("Slidein", true);
@@ -133,14 +139,14 @@ public class CityNightAnimatora : MonoBehaviour
         // counter starts at 1, so the left-dash button is the first one shown.
         if (counter == 1)
         {
-            if (GUI.Button(new Rect(Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), (string.Empty), myskin.customStyles[5]))
+            if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button(new Rect(Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), (string.Empty), myskin.customStyles[5]))
             {
                 KeyApress = true;
             }
         }
         else
         {
-            if (GUI.Button(new Rect(Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), (string.Empty), myskin.customStyles[6]))
+            if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button(new Rect(Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), (string.Empty), myskin.customStyles[6]))
             {
                 KeyDpress = true;
             }

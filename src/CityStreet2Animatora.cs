@@ -33,14 +33,19 @@ public class CityStreet2Animatora : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKey(KeyCode.A))
+        // Once the level is clear or the player is dead, no dash starts or finishes, so the pose
+        // FixedUpdate sets is the one the animator reads.
+        if (EnemyControllerCityStreet2.EnemiesStreet2LevelClear || PlayerPrefs.GetInt("PlayerDead") == 1)
+            return;
+        if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey(KeyCode.A))
         {
             KeyApress = true;
         }
         // The flag stays set across frames, so one key press or button tap carries the dash until
-        // the target is reached.
+        // the target is reached or the other dash starts.
         if (KeyApress)
         {
+            KeyDpress = false;
             anim.SetBool("Celebration", false);
             anim.SetBool("crouch", false);
             anim.SetBool("Run", true);
@@ -74,12 +79,13 @@ public class CityStreet2Animatora : MonoBehaviour {
 
 
 
-        if (Input.GetKey(KeyCode.D))
+        if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && Input.GetKey(KeyCode.D))
         {
             KeyDpress = true;
         }
         if (KeyDpress)
         {
+            KeyApress = false;
             anim.SetBool("crouch", false);
             anim.SetBool("Run", true);
             anim.SetBool("Slidein", true);
@@ -147,7 +153,7 @@ public class CityStreet2Animatora : MonoBehaviour {
 
             // Rects are fractions of the screen: on 1920x1080 each button is 192x172.8 px, and the
             // left one sits at x 11.52. The skin needs at least seven custom styles.
-            if (GUI.Button(new Rect(Screen.width *0.006f, Screen.height*0.3f,Screen.width *0.1f, Screen.height*0.16f), string.Empty, myskin.customStyles[5]))
+            if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button(new Rect(Screen.width *0.006f, Screen.height*0.3f,Screen.width *0.1f, Screen.height*0.16f), string.Empty, myskin.customStyles[5]))
             {
                 KeyApress = true;
             }
@@ -155,7 +161,7 @@ public class CityStreet2Animatora : MonoBehaviour {
         }
         else
         {
-            if (GUI.Button(new Rect(Screen.width * 0.86f, Screen.height *0.3f, Screen.width *0.1f, Screen.height*0.16f), string.Empty, myskin.customStyles[6]))
+            if (PlayerPrefs.GetInt("Reload") == 0 && PlayerPrefs.GetInt("Fire") == 0 && GUI.Button(new Rect(Screen.width * 0.86f, Screen.height *0.3f, Screen.width *0.1f, Screen.height*0.16f), string.Empty, myskin.customStyles[6]))
             {
                 KeyDpress = true;
             }

@@ -31,15 +31,17 @@ public class MiddleEast2Animatora : MonoBehaviour
 		void Update ()
 		{
 		
-				if (EnemyControllerMiddleEast2.LevelClear == false) {
+				// Once the level is clear or the player is dead, no slide starts or finishes.
+				if (EnemyControllerMiddleEast2.LevelClear == false && PlayerPrefs.GetInt ("PlayerDead") != 1) {
 			
 			
-						if (Input.GetKey (KeyCode.A)) {
+						if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && Input.GetKey (KeyCode.A)) {
 				
 								KeyApress = true;
 						} 
 		
 						if (KeyApress) {
+								KeyDpress = false;
 				
 				
 								anim.SetBool ("Celebration", false); 
@@ -84,12 +86,13 @@ public class MiddleEast2Animatora : MonoBehaviour
 		
 		
 				
-						if (Input.GetKey (KeyCode.D)) {
+						if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && Input.GetKey (KeyCode.D)) {
 				
 								KeyDpress = true;
 						}
 				
 						if (KeyDpress) {
+								KeyApress = false;
 				
 								anim.SetBool ("crouch", false);
 								anim.SetBool ("Slide", true);
@@ -172,7 +175,7 @@ public class MiddleEast2Animatora : MonoBehaviour
 				
 						if (counter == 1) {
 				
-								if (GUI.Button (new Rect (Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [5])) {
+								if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && GUI.Button (new Rect (Screen.width * 0.006f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [5])) {
 					
 										KeyApress = true;
 					
@@ -183,7 +186,7 @@ public class MiddleEast2Animatora : MonoBehaviour
 						} else {
 				
 				
-								if (GUI.Button (new Rect (Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [6])) {
+								if (PlayerPrefs.GetInt ("Reload") == 0 && PlayerPrefs.GetInt ("Fire") == 0 && GUI.Button (new Rect (Screen.width * 0.86f, Screen.height * 0.3f, Screen.width * 0.1f, Screen.height * 0.16f), "", myskin.customStyles [6])) {
 					
 										KeyDpress = true;
 					

@@ -6,7 +6,8 @@ public class MiddleEastAnimatora : MonoBehaviour
     public Transform Lefttarget;
     public float speed;
     /// <summary>
-    /// Static so MiddleEastAnimController can request a slide; cleared when the target is reached.
+    /// Static so MiddleEastAnimController can request a slide; cleared when the target is reached
+    /// or the other slide starts.
     /// </summary>
     public static bool KeyApress;
     public static bool KeyDpress;
@@ -34,17 +35,18 @@ public class MiddleEastAnimatora : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Once the level is clear, no slide starts or finishes.
-		if(!EnemyControllerMiddleEast.LevelClear)
+		// Once the level is clear or the player is dead, no slide starts or finishes.
+		if(!EnemyControllerMiddleEast.LevelClear && PlayerPrefs.GetInt("PlayerDead")!=1)
 		{
 	
-		   if(Input.GetKey(KeyCode.A))
+		   if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && Input.GetKey(KeyCode.A))
 		   {
 			KeyApress=true;
 		   }
 		
 		if(KeyApress==true)
 		{
+			KeyDpress=false;
 			anim.SetBool("Celebration",false);
 			anim.SetBool("crouch",false);
 			anim.SetBool("Slide",true);
@@ -81,13 +83,14 @@ public class MiddleEastAnimatora : MonoBehaviour
 			}
 		
 			
-		if(Input.GetKey(KeyCode.D))
+		if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && Input.GetKey(KeyCode.D))
 		   {
 			KeyDpress=true;
 		   }
 		
 		if(KeyDpress==true)
 		{
+			KeyApress=false;
 			
 			anim.SetBool("crouch",false);
 			anim.SetBool("Slide",true);
@@ -160,7 +163,7 @@ public class MiddleEastAnimatora : MonoBehaviour
      		if(counter==1)
      		{
 	 
-				if (GUI.Button (new Rect (Screen.width * 0.006f,Screen.height * 0.3f,Screen.width * 0.1f,Screen.height * 0.16f), string.Empty, myskin.customStyles[5]))
+				if (PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && GUI.Button (new Rect (Screen.width * 0.006f,Screen.height * 0.3f,Screen.width * 0.1f,Screen.height * 0.16f), string.Empty, myskin.customStyles[5]))
 				{
 					MiddleEastAnimatora.KeyApress=true;
 				}	
@@ -169,7 +172,7 @@ public class MiddleEastAnimatora : MonoBehaviour
          	else
         	{
 				
-				if (GUI.Button (new Rect (Screen.width * 0.86f,Screen.height * 0.3f,Screen.width * 0.1f,Screen.height * 0.16f), string.Empty, myskin.customStyles[6]))
+				if (PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && GUI.Button (new Rect (Screen.width * 0.86f,Screen.height * 0.3f,Screen.width * 0.1f,Screen.height * 0.16f), string.Empty, myskin.customStyles[6]))
 				{
 					MiddleEastAnimatora.KeyDpress=true;
 	    			}			

@@ -31,13 +31,19 @@ public class ShantyAnimatora : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		if(Input.GetKey(KeyCode.A)){
+		// Once the level is clear or the player is dead, no dash starts or finishes, so the pose
+		// OnGUI sets is the one the animator reads.
+		if(EnemyControllerShanty.ShantyLevelClear || PlayerPrefs.GetInt("PlayerDead")==1)
+			return;
+		
+		if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && Input.GetKey(KeyCode.A)){
 			KeyApress = true;		
 		}
 		
-		// KeyApress stays true until arrival. With speed 5 and deltaTime 0.02, the step is 0.1, so
-		// 3 units take 30 frames.
+		// KeyApress stays true until arrival or a dash back. With speed 5 and deltaTime 0.02, the
+		// step is 0.1, so 3 units take 30 frames.
 		if(KeyApress){
+			KeyDpress = false;
 			anim.SetBool("Celebration",false);
 			anim.SetBool("crouch",false);	
 			anim.SetBool("Run", true);
@@ -67,10 +73,11 @@ public class ShantyAnimatora : MonoBehaviour {
 			transform.rotation = Quaternion.Euler(0, 250, 0);
 		}
 		
-		if(Input.GetKey(KeyCode.D)){
+		if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && Input.GetKey(KeyCode.D)){
 			KeyDpress = true;
 		}
 		if(KeyDpress){
+			KeyApress = false;
 			anim.SetBool("crouch",false);
 			anim.SetBool("Run", true);
 			anim.SetBool("Slidein", true);
@@ -125,11 +132,11 @@ public class ShantyAnimatora : MonoBehaviour {
 		
 		// The dash buttons are drawn regardless of level clear or death.
 		if(counter == 1 ){				
-			if(GUI.Button(new Rect(Screen.width*0.006f, Screen.height*0.3f, Screen.width*0.1f,Screen.height*0.16f),"",myskin.customStyles[5])){
+			if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && GUI.Button(new Rect(Screen.width*0.006f, Screen.height*0.3f, Screen.width*0.1f,Screen.height*0.16f),"",myskin.customStyles[5])){
 				KeyApress = true;
 			}
 		}else{			
-			if(GUI.Button(new Rect(Screen.width*0.86f, Screen.height*0.3f, Screen.width*0.1f,Screen.height*0.16f),"",myskin.customStyles[6])){
+			if(PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && GUI.Button(new Rect(Screen.width*0.86f, Screen.height*0.3f, Screen.width*0.1f,Screen.height*0.16f),"",myskin.customStyles[6])){
 				KeyDpress = true;
 			}						
 		}

@@ -8,7 +8,7 @@ public class CoverTests : SceneTest {
 	GameObject third, fps, player, enemies, music;
 	Transform left, right, leftCube, rightCube;
 	Animator anim;
-	AnimatorAtPhysicsStep animator;
+	AnimatorAfterUpdate animator;
 
 	// The set's objects in the level of this build index.
 	dynamic Hero<T> (int level = 2) where T : MonoBehaviour {
@@ -33,7 +33,7 @@ public class CoverTests : SceneTest {
 		dash.Player = player;
 		dash.speed = 5f;
 		dash.myskin = Skin;
-		animator = Make ("Animator").AddComponent<AnimatorAtPhysicsStep> ();
+		animator = Make ("Animator").AddComponent<AnimatorAfterUpdate> ();
 		animator.anim = anim;
 		return dash;
 	}
@@ -66,8 +66,9 @@ public class CoverTests : SceneTest {
 		Assert.Equal (!thirdPerson, fps.activeSelf);
 	}
 
-	// A or the left button dashes to the left spot, D or the right button back; O or the FPS button
-	// goes first person, K or its button back; no dash, K or button while Reload is set.
+	// A or the left button dashes to the left spot, D or the right button back, and the other key
+	// mid-dash turns back; O or the FPS button goes first person, K or its button back; no dash, K
+	// or button while Reload is set.
 	void DashAndSwitch<T> (float leftYaw, float rightYaw, bool view = true, Action midDash = null) {
 		Transform hero = anim.transform;
 		Host.Step (Host.Frame);
@@ -81,17 +82,29 @@ public class CoverTests : SceneTest {
 		AssertYaw (leftYaw, hero);
 		AssertAt (leftCube, player.transform);
 		Assert.True (anim.GetBool ("crouch"));
+		Key (KeyCode.D);
+		Key (KeyCode.A);
+		Host.Wait (1f);
+		AssertAt (left, hero);
 		Press (6);
 		Host.Wait (1f);
 		Assert.Equal (1, Counter<T> ());
 		AssertAt (right, hero);
 		AssertYaw (rightYaw, hero);
 		AssertAt (rightCube, player.transform);
+		Key (KeyCode.A);
+		Key (KeyCode.D);
+		Host.Wait (1f);
+		AssertAt (right, hero);
 		if (!view)
 			return;
+		PlayerPrefs.SetInt ("Reload", 1);
+		Key (KeyCode.A);
+		Host.Wait (1f);
+		AssertAt (right, hero);
+		Assert.Equal (0, Drawn (5));
 		Key (KeyCode.O);
 		AssertThird (false);
-		PlayerPrefs.SetInt ("Reload", 1);
 		Key (KeyCode.K);
 		Key (KeyCode.A);
 		Host.Wait (1f);
@@ -145,23 +158,23 @@ public class CoverTests : SceneTest {
 		Assert.True (animator.celebration);
 	}
 
-	// The animator's flags as an animator stepped with the physics reads them, after FixedUpdate.
-	class AnimatorAtPhysicsStep : MonoBehaviour {
+	// The animator's flags as the animator reads them each frame, after Update.
+	class AnimatorAfterUpdate : MonoBehaviour {
 		internal Animator anim;
 		internal bool celebration, death;
 
-		void FixedUpdate () {
+		void LateUpdate () {
 			celebration = anim.GetBool ("Celebration");
 			death = anim.GetBool ("Death");
 		}
 	}
 
-	[Fact]
-	public void LevelOneCoverOneDashesAndCelebratesOrDies () {
-		Hero<Animatora> ();
+	// Level 1's covers show their death and celebration from OnGUI.
+	void LevelOneCover<T> () where T : MonoBehaviour {
+		Hero<T> ();
 		GameObject[] waves;
 		Controller<EnemyActivation22> (3, out waves);
-		DashAndSwitch<Animatora> (250f, 90f, false);
+		DashAndSwitch<T> (250f, 90f, false);
 		PlayerPrefs.SetInt ("DeathAnimation", 1);
 		Host.Wait (0.04f);
 		Assert.True (animator.death);
@@ -170,6 +183,16 @@ public class CoverTests : SceneTest {
 		Host.Wait (0.04f);
 		Assert.True (animator.celebration);
 		AssertYaw (0f, anim.transform);
+	}
+
+	[Fact]
+	public void LevelOneCoverOneDashesAndCelebratesOrDies () {
+		LevelOneCover<Animatora> ();
+	}
+
+	[Fact]
+	public void LevelOneLaterCoversDashAndCelebrateOrDie () {
+		LevelOneCover<Animatora2> ();
 	}
 
 	[Fact]

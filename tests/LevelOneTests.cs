@@ -153,6 +153,13 @@ public class LevelOneTests : SceneTest {
 			Host.Wait (0.3f);
 			Assert.True (waves[1].activeSelf);
 			Assert.Equal (2, PlayerPrefs.GetInt ("RunActive"));
+			// No dash while Reload is set.
+			PlayerPrefs.SetInt ("Reload", 1);
+			Key (KeyCode.D);
+			Host.Wait (1f);
+			AssertAt (view2.LeftCube, view2.ThirdPPlayerSideRun.transform);
+			Assert.Equal (0, Drawn (6));
+			PlayerPrefs.SetInt ("Reload", 0);
 
 			Kill (waves[1]);
 			Assert.Equal (2, EnemyActivation22.MoveCounter);
