@@ -29,7 +29,7 @@ public class HeliMove : MonoBehaviour
 						float step = speed * Time.deltaTime;
 						transform.position = Vector3.MoveTowards (transform.position, target.position, step);
 				}
-				if (transform.position == target.transform.position) {
+				if (counter == 1 && transform.position == target.transform.position) {
 						counter = 2;
 				}
 				if (transform.position == target2.transform.position) {
@@ -45,6 +45,7 @@ public class HeliMove : MonoBehaviour
 						Invoke ("Enemy3_true", 11);
 						
 						Invoke ("HeliGo", 16);
+						counter = 3;
 						
 						
 						

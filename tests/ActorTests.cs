@@ -157,6 +157,10 @@ public class ActorTests : SceneTest {
 		Assert.True (move.Enemy2.activeSelf && !move.Enemy3.activeSelf);
 		At (12.1f);
 		Assert.True (move.Enemy3.activeSelf);
+		// A downed enemy stays down.
+		move.Enemy1.SetActive (false);
+		At (13f);
+		Assert.False (move.Enemy1.activeSelf);
 		At (16.9f);
 		AssertAt (move.target, heli.transform);
 		At (17.3f);
