@@ -25,8 +25,8 @@ public class Wing : MonoBehaviour
 		}
 	}
 	
-	// Update is called once per frame
-	void Update()
+	// FixedUpdate is called once per physics step
+	void FixedUpdate()
 	{
 		if (body != null) {
 			//lift is proportional to v^2

@@ -13,8 +13,10 @@ public class EffectTests : SceneTest {
 		wing.transform.rotation = Quaternion.Euler (0f, 0f, 90f);
 		wing.AddComponent<Wing> ().liftCoefficient = 0.5f;
 		Make ("Loose wing").AddComponent<Wing> ().liftCoefficient = 0.5f;
+		// Two frames to a physics step: the lift is still given once a step.
 		Host.Step (Host.Frame);
-		Host.Step (Host.Frame);
+		Host.Step (Host.Frame / 2f);
+		Host.Step (Host.Frame / 2f);
 		Assert.True (new Vector3 (10f - 0.5f * 100f * Host.Frame, 0f, 0f) == inner.velocity, inner.velocity.ToString ());
 		Assert.True (new Vector3 (10f, 0f, 0f) == outer.velocity);
 	}
