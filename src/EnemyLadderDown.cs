@@ -47,7 +47,7 @@ public class EnemyLadderDown : MonoBehaviour {
 			anim.SetBool ("Crouch", false);
 		}
 
-		if (inTrigger) {
+		if (inTrigger && object1 != null) {
 
 			switch (object1.tag) { 
 			case ("TruckExit"):
