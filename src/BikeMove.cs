@@ -21,7 +21,7 @@ public class BikeMove : MonoBehaviour
         // units.
         var step = speed * Time.deltaTime; // calculate distance to move
         transform.position = Vector3.MoveTowards(transform.position, target.position, step);
-        if (inTrigger)
+        if (inTrigger && object1 != null)
         {
             switch (object1.tag)
             {

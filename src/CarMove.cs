@@ -43,7 +43,7 @@ public class CarMove : MonoBehaviour {
 
 
 	
-		if (inTrigger) 
+		if (inTrigger && object1 != null) 
 		{		
 			
 			switch(object1.tag)

@@ -154,7 +154,7 @@ public class PlayerBlastRun : MonoBehaviour
 				
 				}
 		
-				if (inTrigger) {
+				if (inTrigger && object1 != null) {
 			
 				
 						switch (object1.tag) {
