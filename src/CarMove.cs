@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 /// <summary>
 /// Drives to target. After 5.5 s it activates Enmey1, then Enmey2 half a second later, then drives
 /// to target2. It is destroyed inside a TruckExit trigger.
@@ -77,7 +76,6 @@ public class CarMove : MonoBehaviour {
 	/// </summary>
 	bool inTrigger;
 	Transform object1;
-	static Dictionary<string, int> av;
 	void OnTriggerEnter(Collider other)
 	{
 		

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class EnemyLadderDown : MonoBehaviour {
 
@@ -9,7 +8,6 @@ public class EnemyLadderDown : MonoBehaviour {
 	public float speed;
 	bool inTrigger;
 	Transform object1;
-	static Dictionary<string,int> li;
 	int counter = 1;
 
 

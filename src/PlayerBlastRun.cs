@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class PlayerBlastRun : MonoBehaviour
 {
@@ -28,8 +27,6 @@ public class PlayerBlastRun : MonoBehaviour
 	
 		private bool inTrigger = false;
 		private Transform object1;
-	
-		static   Dictionary<string,int> ll;
 
 
 		// Use this for initialization
