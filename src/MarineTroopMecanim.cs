@@ -32,14 +32,14 @@ public class MarineTroopMecanim : MonoBehaviour
 	private bool takeCover = true;
 	private  float damage = 0.5f;
     public static bool isZombieHitPlayer=false;
-    private bool bullet12;
+    private bool bulletPending;
 	void Start()
 	{
 		anim = GetComponent<Animator>();
 		// Static and shared by every instance, so it is reset here to keep a value from an earlier
 		// soldier or scene from carrying over.
 		isZombieHitPlayer = false;
-		bullet12 = false;
+		bulletPending = false;
 		player = GameObject.FindWithTag("Player").transform;
 		playerForDist = GameObject.FindWithTag("Player").transform;
 		tempspeed = localSpeed;
@@ -50,8 +50,8 @@ public class MarineTroopMecanim : MonoBehaviour
 	private void Spark()
 	{
         // The muzzle flame is removed after 0.09 s, so it shows as a short flash.
-        GameObject gameObject = (GameObject)Instantiate(flame, flamePos.transform.position, flamePos.transform.rotation);
-		Destroy(gameObject, .09f);
+        GameObject flameClone = (GameObject)Instantiate(flame, flamePos.transform.position, flamePos.transform.rotation);
+		Destroy(flameClone, .09f);
 	}
 	void Update()
 	{
@@ -89,7 +89,7 @@ public class MarineTroopMecanim : MonoBehaviour
 					var direcMove3 = _me.TransformDirection(Vector3.forward * localSpeed);
 					// Moves one frame's step; at localSpeed 4 and 60 fps that is about 0.067 units
 					// per frame.
-					rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + direcMove3 * Time.deltaTime);
+					rigidbody.MovePosition(rigidbody.position + direcMove3 * Time.deltaTime);
 					anim.SetBool("Move", true);
 					if (isZombieRun == false)
 					{
@@ -144,19 +144,18 @@ public class MarineTroopMecanim : MonoBehaviour
         _me.rotation = Quaternion.Slerp(_me.rotation, Quaternion.LookRotation(player.position - _me.position), Time.deltaTime * 9);
 		_me.eulerAngles = new Vector3(.0f, _me.eulerAngles.y, .0f);
 		var direcMove3 = _me.TransformDirection(Vector3.forward * localSpeed);
-		rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + direcMove3 * Time.deltaTime);
+		rigidbody.MovePosition(rigidbody.position + direcMove3 * Time.deltaTime);
         // direction 1 is the Y axis, which makes the capsule stand upright while shooting.
         model.GetComponent<CapsuleCollider>().direction = 1;
-		Vector3 ModelCollider = new Vector3(0, 1, 0.14f);
-        model.GetComponent<CapsuleCollider>().center = ModelCollider;
+        model.GetComponent<CapsuleCollider>().center = new Vector3(0, 1, 0.14f);
 		isZombieRun = false;
 		anim.SetBool("Attack", true);
 		anim.SetBool("Crouch", false);
 		if (anim.GetBool("Attack"))
 		{
 			Invoke("Spark", 0.09f);
-			// bullet12 marks one pending shot; delay fires it 0.8 s later and clears the mark.
-			bullet12 = true;
+			// bulletPending marks one pending shot; delay fires it 0.8 s later and clears the mark.
+			bulletPending = true;
 			Invoke("delay", 0.8f);
 			Vector3 fwd = player.transform.position - raypos.position;
 			RaycastHit hit;
@@ -179,10 +178,10 @@ public class MarineTroopMecanim : MonoBehaviour
 	}
 	public void delay()
 	{
-		if (bullet12)
+		if (bulletPending)
 		{
 			BulletFire();
-			bullet12 = false;
+			bulletPending = false;
 		}
 		// Drops any other queued delay calls, so a burst of Attack frames fires at most the one
 		// flagged bullet.
@@ -190,12 +189,12 @@ public class MarineTroopMecanim : MonoBehaviour
 	}
     public void BulletFire()
     {
-        GameObject bulletClone = (GameObject)Instantiate(bullet, bulletPosition.transform.position, bulletPosition.transform.rotation) as GameObject;
+        GameObject bulletClone = (GameObject)Instantiate(bullet, bulletPosition.transform.position, bulletPosition.transform.rotation);
         // targetDir is not normalized, so the force grows with distance; at 10 units and
         // bulletSpeed 50 it is 500.
-        Vector3 targetDir = UnityEngine.GameObject.FindWithTag("Player").transform.position - bulletClone.transform.position;
+        Vector3 targetDir = GameObject.FindWithTag("Player").transform.position - bulletClone.transform.position;
         bulletClone.rigidbody.AddForce(targetDir * bulletSpeed);
-        Destroy(bulletClone.gameObject, 2);
+        Destroy(bulletClone, 2);
     }
 	private IEnumerator AttackAnimation()
 	{
