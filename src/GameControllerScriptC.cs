@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public class GameControllerScriptC : MonoBehaviour {
 
-	private AndroidAdMobBannerInterstitial intestritial;
+	private AndroidAdMobBannerInterstitial interstitial;
 
 	Boolean LevelClear=false;
 
@@ -60,7 +60,7 @@ public class GameControllerScriptC : MonoBehaviour {
 
 	Time.timeScale=1f;
 
-		intestritial = GameObject.Find ("InterstitialAd").GetComponent("AndroidAdMobBannerInterstitial") as AndroidAdMobBannerInterstitial; 
+		interstitial = GameObject.Find ("InterstitialAd").GetComponent("AndroidAdMobBannerInterstitial") as AndroidAdMobBannerInterstitial; 
 
 		PlayerPrefs.SetInt ("PauseAd", 0);
 
@@ -346,7 +346,7 @@ public class GameControllerScriptC : MonoBehaviour {
 
 		 if(PlayerPrefs.GetInt("LevelClearAd")==1){
 
-		   intestritial.ShowBanner();
+		   interstitial.ShowBanner();
 
 		   PlayerPrefs.SetInt("LevelClearAd",0);
 
@@ -455,7 +455,7 @@ public class GameControllerScriptC : MonoBehaviour {
 
 		             if(PlayerPrefs.GetInt("GameOverAd")==1){
 
-					   intestritial.ShowBanner();
+					   interstitial.ShowBanner();
 
 					  PlayerPrefs.SetInt("GameOverAd",0);
 

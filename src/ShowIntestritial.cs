@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class ShowIntestritial : MonoBehaviour {
 
-	private AndroidAdMobBannerInterstitial intestritial;
+	private AndroidAdMobBannerInterstitial interstitial;
 	
 	// Use this for initialization
 	void Start () {
 		// This looks the object up by name and the component by string, so a renamed object or
 		// class throws at the cast or call.
-		intestritial = (AndroidAdMobBannerInterstitial)GameObject.Find("InterstitialAd").GetComponent("AndroidAdMobBannerInterstitial");
+		interstitial = (AndroidAdMobBannerInterstitial)GameObject.Find("InterstitialAd").GetComponent("AndroidAdMobBannerInterstitial");
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Resetting the flag makes each "PauseAd" request show the ad once.
 		if(PlayerPrefs.GetInt("PauseAd") == 1){
-		intestritial.ShowBanner();
+		interstitial.ShowBanner();
 		PlayerPrefs.SetInt("PauseAd",0);
 		}
 	}

@@ -17,7 +17,7 @@ public class animation_controller2 : MonoBehaviour {
 	private int counter = 1;
 	public static bool Enemies2Set_bool;
 	private bool FPSSwitch_bool;
-	private int PlayerCounrter;
+	private int PlayerCounter;
 	public GUISkin myskin;
 
 	// Use this for initialization
@@ -77,7 +77,7 @@ public class animation_controller2 : MonoBehaviour {
 			Run_Player.SetActive (false);
 			ThirdPPlayer.SetActive (true);
 			ThirdPPlayerSideRun.SetActive (true);
-			PlayerCounrter =1;
+			PlayerCounter =1;
 			PlayerPrefs.SetInt("Button2",1);
 		}
 		
@@ -146,9 +146,9 @@ public class animation_controller2 : MonoBehaviour {
 			}
 		}
 		
-	// The view toggle appears only after the crouch handover set PlayerCounrter. Style 1 is drawn
+	// The view toggle appears only after the crouch handover set PlayerCounter. Style 1 is drawn
 	// in third-person and style 2 in first-person.
-	if(PlayerPrefs.GetInt("Button2")==1 && PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && PlayerCounrter == 1){					
+	if(PlayerPrefs.GetInt("Button2")==1 && PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && PlayerCounter == 1){					
 		if(!FPSSwitch_bool){
 		if(GUI.Button(new Rect(Screen.width*0.72f,Screen.height*0.86f,Screen.width*0.085f,Screen.height*0.12f),"",myskin.customStyles[1])){
 			FPSSwitch_bool = true;

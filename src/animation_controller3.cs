@@ -17,7 +17,7 @@ public class animation_controller3 : MonoBehaviour {
 	public static bool Enemies2Set_bool;
 	private bool FPSSwitch_bool;
 	
-	private int PlayerCounrter;
+	private int PlayerCounter;
 	public GUISkin myskin;
 
 
@@ -78,7 +78,7 @@ public class animation_controller3 : MonoBehaviour {
 			Run_Player.SetActive (false);
 			ThirdPPlayer.SetActive (true);
 			ThirdPPlayerSideRun.SetActive (true);
-			PlayerCounrter = 1;
+			PlayerCounter = 1;
 			PlayerPrefs.SetInt("Button3",1);
 		}
 		
@@ -149,8 +149,8 @@ public class animation_controller3 : MonoBehaviour {
 			}
 		}
 		
-		// The toggle needs PlayerCounrter, which is set only by the crouch handover.
-		if(PlayerPrefs.GetInt("Button3")==1 && PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && PlayerCounrter == 1){					
+		// The toggle needs PlayerCounter, which is set only by the crouch handover.
+		if(PlayerPrefs.GetInt("Button3")==1 && PlayerPrefs.GetInt("Reload")==0 && PlayerPrefs.GetInt("Fire")==0 && PlayerCounter == 1){					
 		if(!FPSSwitch_bool){
 		if(GUI.Button(new Rect(Screen.width*0.72f,Screen.height*0.86f,Screen.width*0.085f,Screen.height*0.12f),"",myskin.customStyles[1])){
 			FPSSwitch_bool = true;
