@@ -13,7 +13,7 @@ public class BikeMove : MonoBehaviour
     {
         // The bike object is destroyed 10.5 s after this starts, whether or not it has reached
         // target.
-        Invoke("Objectz", 10.5f);
+        Invoke("DestroyBike", 10.5f);
     }
 	void Update ()
     {
@@ -40,7 +40,7 @@ public class BikeMove : MonoBehaviour
     {
         inTrigger = false;
     }
-    void Objectz()
+    void DestroyBike()
     {
         Destroy(Bike.gameObject);
     }
