@@ -1631,7 +1631,7 @@ public class MainMenuz : MonoBehaviour {
 	#region SpinnerLoad
 	IEnumerator Load()
     {
-		UnityEngine.Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.InversedLarge);
+		Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.InversedLarge);
 		Handheld.StartActivityIndicator();
 		yield return new WaitForSeconds(0);
     }
